@@ -2,7 +2,6 @@ namespace SilverlightApplication2 {
     [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public class App : global::System.Windows.Application {
         private bool _contentLoaded;
-        private static System.Collections.Generic.List<System.WeakReference> __ENCList = new System.Collections.Generic.List<System.WeakReference>();
         
         public App() : 
                 base() {
@@ -11,11 +10,6 @@ namespace SilverlightApplication2 {
             this.Exit += new System.EventHandler(this.Application_Exit);
             this.Startup += new System.Windows.StartupEventHandler(this.Application_Startup);
             this.UnhandledException += new System.EventHandler<System.Windows.ApplicationUnhandledExceptionEventArgs>(this.Application_UnhandledException);
-            // The list is static and shared, so adds are serialized. Weak references never keep an
-            // App instance alive.
-            lock (__ENCList) {
-                __ENCList.Add(new System.WeakReference(this));
-            }
             this.InitializeComponent();
         }
         
