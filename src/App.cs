@@ -30,7 +30,7 @@ namespace SilverlightApplication2 {
             // IE, this will create a dialog box, on Firefox it will invoke any
             // handler registered with window.onerror
             // 
-            if ((System.Diagnostics.Debugger.IsAttached == false)) {
+            if (!System.Diagnostics.Debugger.IsAttached) {
                 // 
                 // NOTE: This will allow the application to continue running after
                 // an exception has been thrown, but not handled.

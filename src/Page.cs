@@ -25,7 +25,7 @@ namespace SilverlightApplication2 {
             // 
             // （3）添加数据：ID=0..9，Name=Name0..Name9；
             // 
-            for (int i = 0; (i < 10); i = (i + 1)) {
+            for (int i = 0; i < 10; i++) {
                 // Values go in column order, an int ID and a string Name, so they match the two
                 // column types declared above.
                 tb.Rows.Add(new object[] {
