@@ -34,7 +34,7 @@ namespace System.Windows {
 
     public class Application {
         const string Presentation = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
-        static readonly XName XName = XNamespace.Get("http://schemas.microsoft.com/winfx/2006/xaml") + "Name";
+        static readonly XName NameAttribute = XNamespace.Get("http://schemas.microsoft.com/winfx/2006/xaml") + "Name";
 
         public static Application Current { get; private set; }
         public UIElement RootVisual { get; set; }
@@ -65,7 +65,7 @@ namespace System.Windows {
         }
 
         static void Build(XElement element, object target, UserControl scope) {
-            string name = (string)element.Attribute(XName);
+            string name = (string)element.Attribute(NameAttribute);
             if (name != null && scope != null) {
                 scope.Names[name] = target;
             }
